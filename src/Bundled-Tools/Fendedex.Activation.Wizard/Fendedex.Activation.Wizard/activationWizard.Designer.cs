@@ -483,7 +483,7 @@ namespace Fendedex.Activation.Wizard
                 serialisedHardwareIdentifier = Fendedex.Common.Licensing.HardwareIdentifier.SerialiseAndEncrypt(hardwareIdentifier);
                 this.hardwareDetails.Text = serialisedHardwareIdentifier;
                 this.hardwareDetails.Text = serialisedHardwareIdentifier;
-                this.expiryDate.Text = System.Convert.ToString(monthCalendar.SelectionRange.Start);
+                this.expiryDate.Text = System.Convert.ToString(monthCalendar.SelectionRange.Start, System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
             }
 
             if (_firstTime)
@@ -1436,7 +1436,7 @@ namespace Fendedex.Activation.Wizard
         /// <param name="e"></param>
         private void monthCalendar_DateSelected(object sender, System.Windows.Forms.DateRangeEventArgs e)
         {
-            expiryDate.Text = System.Convert.ToString(monthCalendar.SelectionRange.Start);
+            expiryDate.Text = System.Convert.ToString(monthCalendar.SelectionRange.Start, System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
             monthCalendar.Hide();
         }
 
