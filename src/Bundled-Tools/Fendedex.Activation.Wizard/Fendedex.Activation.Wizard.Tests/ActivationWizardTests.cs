@@ -160,6 +160,28 @@ namespace Fendedex.Activation.Wizard.Tests
 		}
 
 		[Fact]
+		public void DefaultLicenceFileFromTheRegistryIsShownAndSent()
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "RTI.lic");
+			Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Fendedex\RTI 2.0\");
+			key.SetValue("License File", file);
+			key.Close();
+
+			try
+			{
+				this.Activate("function1", this._service.Url);
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Fendedex");
+			}
+
+			Assert.Contains(file, this.Find<RadioButton>("defaultLocation").Text);
+			this.Find<ListView>("activationStatus").Items[0].Selected = true;
+			Assert.Contains("Save Licence to: " + file, this.Find<TextBox>("message").Text);
+		}
+
+		[Fact]
 		public void BackReturnsToThePreviousPageAndCancelCloses()
 		{
 			this.Next();

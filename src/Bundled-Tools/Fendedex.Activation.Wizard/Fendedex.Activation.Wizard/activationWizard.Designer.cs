@@ -70,6 +70,8 @@ namespace Fendedex.Activation.Wizard
 
         private bool _adminActivation = false;
 
+        private string _defaultFolderAndName = null;
+
         #endregion
 
         #region Constructor
@@ -531,6 +533,7 @@ namespace Fendedex.Activation.Wizard
 
 			//cleanup location string
 			registryLocation = registryLocation.Replace(@"\\", @"\");
+			this._defaultFolderAndName = registryLocation;
 			this.defaultLocation.Text = string.Format("Use the default folder and name ({0})", registryLocation);	
 		
 			this.defaultLocation_CheckedChanged(null, null);
@@ -608,7 +611,7 @@ namespace Fendedex.Activation.Wizard
             try
             {
                 string server = System.Configuration.ConfigurationManager.AppSettings["ActivationAddress"].ToString();
-                string saveAndName = System.Configuration.ConfigurationManager.AppSettings["DefaultSaveToLocation"].ToString();
+                string saveAndName = this._defaultFolderAndName;
 
 
                 Guid serial = new Guid(this.serialNumber.Text);
@@ -677,7 +680,7 @@ namespace Fendedex.Activation.Wizard
             try
             {
                 string server = System.Configuration.ConfigurationManager.AppSettings["ActivationAddress"].ToString();
-                string saveAndName = System.Configuration.ConfigurationManager.AppSettings["DefaultSaveToLocation"].ToString();
+                string saveAndName = this._defaultFolderAndName;
 
                 Guid serial = new Guid(this.serialNumber.Text);
                 Uri activationUrl = new Uri(this.activationURL.Text);
@@ -746,7 +749,7 @@ namespace Fendedex.Activation.Wizard
             try
             {
                 string server = System.Configuration.ConfigurationManager.AppSettings["ActivationAddress"].ToString();
-                string saveAndName = System.Configuration.ConfigurationManager.AppSettings["DefaultSaveToLocation"].ToString();
+                string saveAndName = this._defaultFolderAndName;
 
                 Guid serial = new Guid(this.serialNumber.Text);
                 Uri activationUrl = new Uri(this.activationURL.Text);
