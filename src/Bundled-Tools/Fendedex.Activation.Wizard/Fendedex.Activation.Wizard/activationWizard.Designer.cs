@@ -756,7 +756,7 @@ namespace Fendedex.Activation.Wizard
                 string hardwareIdentifierString = this.hardwareDetails.Text;
                 DateTime expiry = DateTime.Parse(this.expiryDate.Text,
                             System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
-                string theaCode = this.passcode.Text;               
+                string passcode = this.passcode.Text;               
                 string licenceFileFolderAndName = this.defaultLocation.Checked ? saveAndName : this.customFolderAndName.Text;
                 
 
@@ -780,7 +780,7 @@ namespace Fendedex.Activation.Wizard
                 activationStatus.Refresh();
 
                 //Do the activation
-                bool results = Fendedex.Common.Activation.Client.LicenseActivator.ActivateWithExpiryDate(serial, hardwareIdentifierString, expiry, activationUrl, theaCode, licenceFileFolderAndName);
+                bool results = Fendedex.Common.Activation.Client.LicenseActivator.ActivateWithExpiryDate(serial, hardwareIdentifierString, expiry, activationUrl, passcode, licenceFileFolderAndName);
 
                 if (results)
                 {
