@@ -610,7 +610,6 @@ namespace Fendedex.Activation.Wizard
 
             try
             {
-                string server = System.Configuration.ConfigurationManager.AppSettings["ActivationAddress"].ToString();
                 string saveAndName = this._defaultFolderAndName;
 
 
@@ -679,7 +678,6 @@ namespace Fendedex.Activation.Wizard
 
             try
             {
-                string server = System.Configuration.ConfigurationManager.AppSettings["ActivationAddress"].ToString();
                 string saveAndName = this._defaultFolderAndName;
 
                 Guid serial = new Guid(this.serialNumber.Text);
@@ -748,7 +746,6 @@ namespace Fendedex.Activation.Wizard
 
             try
             {
-                string server = System.Configuration.ConfigurationManager.AppSettings["ActivationAddress"].ToString();
                 string saveAndName = this._defaultFolderAndName;
 
                 Guid serial = new Guid(this.serialNumber.Text);
