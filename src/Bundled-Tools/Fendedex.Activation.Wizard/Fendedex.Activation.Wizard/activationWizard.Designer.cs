@@ -610,12 +610,9 @@ namespace Fendedex.Activation.Wizard
 
             try
             {
-                string saveAndName = this._defaultFolderAndName;
-
-
                 Guid serial = new Guid(this.serialNumber.Text);
                 Uri activationUrl = new Uri(this.activationURL.Text);
-                string licenceFileFolderAndName = this.defaultLocation.Checked ? saveAndName : this.customFolderAndName.Text;
+                string licenceFileFolderAndName = this.defaultLocation.Checked ? this._defaultFolderAndName : this.customFolderAndName.Text;
 
                 //Progress Grid
                 activationStatus.Items.Clear();
@@ -678,12 +675,10 @@ namespace Fendedex.Activation.Wizard
 
             try
             {
-                string saveAndName = this._defaultFolderAndName;
-
                 Guid serial = new Guid(this.serialNumber.Text);
                 Uri activationUrl = new Uri(this.activationURL.Text);
                 string hardwareIdentifierString = this.hardwareDetails.Text;                
-                string licenceFileFolderAndName = this.defaultLocation.Checked ? saveAndName : this.customFolderAndName.Text;
+                string licenceFileFolderAndName = this.defaultLocation.Checked ? this._defaultFolderAndName : this.customFolderAndName.Text;
 
                 //Progress Grid
                 this.activationStatus.Items.Clear();
@@ -746,15 +741,13 @@ namespace Fendedex.Activation.Wizard
 
             try
             {
-                string saveAndName = this._defaultFolderAndName;
-
                 Guid serial = new Guid(this.serialNumber.Text);
                 Uri activationUrl = new Uri(this.activationURL.Text);
                 string hardwareIdentifierString = this.hardwareDetails.Text;
                 DateTime expiry = DateTime.Parse(this.expiryDate.Text,
                             System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
                 string passcode = this.passcode.Text;               
-                string licenceFileFolderAndName = this.defaultLocation.Checked ? saveAndName : this.customFolderAndName.Text;
+                string licenceFileFolderAndName = this.defaultLocation.Checked ? this._defaultFolderAndName : this.customFolderAndName.Text;
                 
 
                 //Progress Grid
