@@ -484,7 +484,6 @@ namespace Fendedex.Activation.Wizard
                 hardwareIdentifier = new Fendedex.Common.Licensing.HardwareIdentifier();
                 serialisedHardwareIdentifier = Fendedex.Common.Licensing.HardwareIdentifier.SerialiseAndEncrypt(hardwareIdentifier);
                 this.hardwareDetails.Text = serialisedHardwareIdentifier;
-                this.hardwareDetails.Text = serialisedHardwareIdentifier;
                 this.expiryDate.Text = System.Convert.ToString(monthCalendar.SelectionRange.Start, System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
             }
 
